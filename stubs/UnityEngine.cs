@@ -73,7 +73,7 @@ namespace UnityEngine
             {
                 Send(component, "Update");
             }
-            foreach (var invoke in invokes.FindAll(invoke => invoke.due <= time))
+            foreach (var invoke in invokes.FindAll(pending => pending.due <= time))
             {
                 invokes.Remove(invoke);
                 Send(invoke.component, invoke.method);
